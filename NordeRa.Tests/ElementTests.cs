@@ -2,21 +2,10 @@ using System;
 using Ixrivex.NordeRa;
 using Ixrivex.NordeRa.VTFx;
 using Xunit;
+using static Arrays;
 using ET = Ixrivex.NordeRa.VTFx.ElementBlock.ElementType;
 
 public class ElementTests {
-  static IntArr Ints(params int[] values) {
-    IntArr a = new IntArr();
-    foreach (int v in values) a.Add(v);
-    return a;
-  }
-
-  static int[] Read(IntArr a) {
-    int[] r = new int[a.Count];
-    for (int i = 0; i < r.Length; i++) r[i] = a[i];
-    return r;
-  }
-
   [Fact]
   public void NodeBlockIsBuiltAndReadBack() {
     NodeBlock b = new NodeBlock(1, true);
