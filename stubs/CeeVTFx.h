@@ -14,3 +14,7 @@ struct Block {
   virtual ~Block() {}
   virtual bool checkValidity() const = 0;
 };
+
+// The numbers of Block.BlockType.
+enum BlockType { NODES = 1, ELEMENTS, GEOMETRY, GEOMETRY_INFO, STATE_INFO, RESULT, RESULT_VALUES,
+                 TRANSFORMATION_RESULT, TRANSFORMATION_RESULT_VALUES };
