@@ -71,11 +71,12 @@ static std::vector<unsigned> surface(int type, unsigned index) {
 }
 
 struct NodeBlock : Block {
-  int id;
   bool withIds;
   Vec3fArr nodes;
   IntArr ids;
-  NodeBlock(int id, bool withIds) : id(id), withIds(withIds) {}
+  NodeBlock(int id, bool withIds) : Block(id), withIds(withIds) {}
+  int type() const override { return NODES; }
+  void write(std::ostream &out) const override { put(out, withIds, nodes, ids); }
   bool checkValidity() const override {
     return !nodes.empty() && std::set<int>(ids.begin(), ids.end()).size() == ids.size();
   }
@@ -166,10 +167,15 @@ static bool parse(const IntArr &types, bool repeat, const int *p, size_t n, std:
 }
 
 struct ElementBlock : Block {
-  int id, nodeBlockId = -1;
+  int nodeBlockId = -1;
   bool withIds, referNodesByIds;
   std::vector<Element> elements;
-  ElementBlock(int id, bool withIds, bool byIds) : id(id), withIds(withIds), referNodesByIds(byIds) {}
+  ElementBlock(int id, bool withIds, bool byIds) : Block(id), withIds(withIds), referNodesByIds(byIds) {}
+  int type() const override { return ELEMENTS; }
+  void write(std::ostream &out) const override {
+    put(out, withIds, referNodesByIds, nodeBlockId, elements.size());
+    for (const Element &e : elements) put(out, e.type, e.id, e.nodes);
+  }
   bool checkValidity() const override {
     std::set<int> ids;
     for (const Element &e : elements) ids.insert(e.id);

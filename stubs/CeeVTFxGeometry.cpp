@@ -11,6 +11,15 @@ struct GeometryBlock : Block {
   IntArr stateIds;                      // in the order first used; -1 holds for all states
   std::vector<std::vector<Parts>> lists;  // [state index][geometry index]
   explicit GeometryBlock(unsigned count) : count(count) {}
+  int type() const override { return GEOMETRY; }
+  void write(std::ostream &out) const override {
+    put(out, count, stateIds);
+    for (const auto &state : lists)
+      for (const Parts &parts : state) {
+        put(out, parts.size());
+        for (const Part &p : parts) put(out, p.elementBlockId, p.partId);
+      }
+  }
   bool checkValidity() const override {
     for (const auto &state : lists)
       for (const Parts &parts : state)
@@ -64,6 +73,14 @@ EXPORT unsigned GeometryBlock_checkValidity(GeometryBlock *b) { NEED(b, 0) retur
 struct GeometryInfoBlock : Block {
   std::vector<std::vector<std::pair<int, Str>>> parts;  // [geometry index]: id and name
   explicit GeometryInfoBlock(unsigned count) : parts(count) {}
+  int type() const override { return GEOMETRY_INFO; }
+  void write(std::ostream &out) const override {
+    put(out, parts.size());
+    for (const auto &g : parts) {
+      put(out, g.size());
+      for (const auto &p : g) put(out, p.first, p.second);
+    }
+  }
   bool checkValidity() const override {
     for (const auto &p : parts)
       if (!p.empty()) return true;
@@ -90,6 +107,13 @@ struct StateInfoBlock : Block {
   struct Group { int id; Str name; IntArr stateIds; };
   std::vector<State> states;
   std::vector<Group> groups;
+  int type() const override { return STATE_INFO; }
+  void write(std::ostream &out) const override {
+    put(out, states.size());
+    for (const State &s : states) put(out, s.id, s.name, s.value, s.type);
+    put(out, groups.size());
+    for (const Group &g : groups) put(out, g.id, g.name, g.stateIds);
+  }
   bool checkValidity() const override {
     std::set<int> ids;
     for (const State &s : states)

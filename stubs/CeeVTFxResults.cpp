@@ -8,11 +8,16 @@
 // each with a state id and a list of values block ids.
 struct StatesBlock : Block {
   struct State { int id; IntArr ids; };
-  int id, resultId = -1;
+  int resultId = -1;
   bool hasName = false;
   Str name;
   std::vector<State> states;
-  explicit StatesBlock(int id) : id(id) {}
+  explicit StatesBlock(int id) : Block(id) {}
+  int type() const override { return TRANSFORMATION_RESULT; }
+  void write(std::ostream &out) const override {
+    put(out, resultId, hasName, name, states.size());
+    for (const State &s : states) put(out, s.id, s.ids);
+  }
   bool checkValidity() const override {
     for (const State &s : states)
       if (!s.ids.empty()) return true;
@@ -55,17 +60,23 @@ struct StatesBlock : Block {
   EXPORT int prefix##_ResultId_get(StatesBlock *b) { NEED(b, 0) return b->resultId; }
 
 struct ResultBlock : StatesBlock {
-  int type, mapping, strainType = -1;
+  int resultType, mapping, strainType = -1;
   bool relative = false;
   float scale = 1;
   std::vector<std::pair<Str, Str>> attributes;
-  ResultBlock(int id, int type, int mapping) : StatesBlock(id), type(type), mapping(mapping) {}
+  ResultBlock(int id, int type, int mapping) : StatesBlock(id), resultType(type), mapping(mapping) {}
+  int type() const override { return RESULT; }
+  void write(std::ostream &out) const override {
+    StatesBlock::write(out);
+    put(out, resultType, mapping, strainType, relative, scale, attributes.size());
+    for (const auto &a : attributes) put(out, a.first, a.second);
+  }
 };
 
 STATES(ResultBlock, ResultValuesBlock, resultValuesBlock)
 EXPORT ResultBlock *new_ResultBlock(int id, int type, int mapping) { return new ResultBlock(id, type, mapping); }
 EXPORT void delete_ResultBlock(ResultBlock *b) { delete b; }
-EXPORT int ResultBlock_Type_get(ResultBlock *b) { NEED(b, 0) return b->type; }
+EXPORT int ResultBlock_Type_get(ResultBlock *b) { NEED(b, 0) return b->resultType; }
 EXPORT int ResultBlock_Mapping_get(ResultBlock *b) { NEED(b, 0) return b->mapping; }
 EXPORT void ResultBlock_RelativeDisplacementResults_set(ResultBlock *b, unsigned v) { NEED(b, ) b->relative = v; }
 EXPORT unsigned ResultBlock_RelativeDisplacementResults_get(ResultBlock *b) { NEED(b, 0) return b->relative; }
@@ -99,11 +110,15 @@ EXPORT int TransformationResultBlock_transformationResultValuesBlockCount(States
 }
 
 struct ResultValuesBlock : Block {
-  int id, dimension, mapToBlockId = -1, mapToBlockType = 0;
+  int dimension, mapToBlockId = -1, mapToBlockType = 0;
   bool mapToItemIds;
   FloatArr values;
   IntArr itemIds;
-  ResultValuesBlock(int id, int dimension, bool mapToItemIds) : id(id), dimension(dimension), mapToItemIds(mapToItemIds) {}
+  ResultValuesBlock(int id, int dimension, bool mapToItemIds) : Block(id), dimension(dimension), mapToItemIds(mapToItemIds) {}
+  int type() const override { return RESULT_VALUES; }
+  void write(std::ostream &out) const override {
+    put(out, dimension, mapToItemIds, mapToBlockId, mapToBlockType, values, itemIds);
+  }
   bool checkValidity() const override {
     if (values.empty()) return false;
     return mapToItemIds ? itemIds.size() * dimension == values.size() : mapToBlockId != -1;
@@ -153,10 +168,15 @@ EXPORT unsigned ResultValuesBlock_addResultValue3d__SWIG_1(ResultValuesBlock *b,
 EXPORT unsigned ResultValuesBlock_checkValidity(ResultValuesBlock *b) { NEED(b, 0) return b->checkValidity(); }
 
 struct TransformationResultValuesBlock : Block {
-  int id, mapToBlockId = -1;
+  int mapToBlockId = -1;
   unsigned mapToBlockType = 0;
   Mat4d matrix;
-  explicit TransformationResultValuesBlock(int id) : id(id) {}
+  explicit TransformationResultValuesBlock(int id) : Block(id) {}
+  int type() const override { return TRANSFORMATION_RESULT_VALUES; }
+  void write(std::ostream &out) const override {
+    put(out, mapToBlockId, mapToBlockType);
+    for (double v : matrix.m) put(out, v);
+  }
   bool checkValidity() const override { return mapToBlockId != -1; }
 };
 

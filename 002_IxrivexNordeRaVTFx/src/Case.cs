@@ -34,6 +34,15 @@ public class Case : RefCountedObject {
       base.Dispose();
     }
   }
+
+  /// <summary>
+  /// Adds a case that shows the database with databaseId to a file open for writing;
+  /// ApplicationException when the file is not open for writing, the case id is already used, or
+  /// no database of the file has databaseId.
+  /// </summary>
+  public Case(File file, Str caseName, int caseId, int databaseId) : this(vtfxPINVOKE.new_Case(File.getCPtr(file), Str.getCPtr(caseName), caseId, databaseId), true) {
+    if (vtfxPINVOKE.SWIGPendingException.Pending) throw vtfxPINVOKE.SWIGPendingException.Retrieve();
+  }
 }
 
 }

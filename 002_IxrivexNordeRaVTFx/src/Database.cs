@@ -34,6 +34,25 @@ public class Database : RefCountedObject {
       base.Dispose();
     }
   }
+
+  /// <summary>
+  /// Adds a database to a file open for writing; ApplicationException when the file is not open
+  /// for writing or the id is already used.
+  /// </summary>
+  public Database(File file, Str databaseName, int databaseId) : this(vtfxPINVOKE.new_Database(File.getCPtr(file), Str.getCPtr(databaseName), databaseId), true) {
+    if (vtfxPINVOKE.SWIGPendingException.Pending) throw vtfxPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// Stores the block's content in this database; the file gets it on close. False, storing
+  /// nothing, when the file is not open for writing, the block is not valid, or the database
+  /// already holds a block of the same type with the same id (other than -1).
+  /// </summary>
+  public bool writeBlock(Block block) {
+    bool ret = vtfxPINVOKE.Database_writeBlock(swigCPtr, Block.getCPtr(block));
+    if (vtfxPINVOKE.SWIGPendingException.Pending) throw vtfxPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

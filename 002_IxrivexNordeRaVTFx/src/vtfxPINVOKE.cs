@@ -167,10 +167,19 @@ public class vtfxPINVOKE {
   public static extern void delete_Database(HandleRef jarg1);
 
   [DllImport("CeeVTFx")]
+  public static extern IntPtr new_Database(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("CeeVTFx")]
+  public static extern bool Database_writeBlock(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("CeeVTFx")]
   public static extern IntPtr Case_SWIGUpcast(IntPtr jarg1);
 
   [DllImport("CeeVTFx")]
   public static extern void delete_Case(HandleRef jarg1);
+
+  [DllImport("CeeVTFx")]
+  public static extern IntPtr new_Case(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4);
 
   [DllImport("CeeVTFx")]
   public static extern IntPtr ElementBlock_SWIGUpcast(IntPtr jarg1);
