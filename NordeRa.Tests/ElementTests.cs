@@ -84,6 +84,7 @@ public class ElementTests {
     Assert.False(b.addElement(ET.QUADS, Ints(0, 1, 2)));
     Assert.False(b.addElements(ET.TRIANGLES, Ints(0, 1, 2, 3)));
     Assert.False(b.addElement(ET.TRIANGLES, Ints(0, 1, 2), 7));
+    Assert.False(b.addElements(ET.TRIANGLES, Ints(0, 1, 2), new IntArr()));
     Assert.False(b.addElement(ET.TRIANGLES, Ints(0, 1, 2, 3, 4, 5)));
     Assert.Equal(0u, b.ElementCount);
     ElementTypeArr types = new ElementTypeArr();

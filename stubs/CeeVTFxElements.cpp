@@ -181,13 +181,13 @@ struct ElementBlock : Block {
     for (const Element &e : elements) ids.insert(e.id);
     return !elements.empty() && nodeBlockId != -1 && (!withIds || ids.size() == elements.size());
   }
-  // Adds (or with replace, sets) the parsed elements; ids holds idCount ids, or one an element
-  // when idCount is SIZE_MAX.
-  bool store(const IntArr &types, bool repeat, const int *p, size_t n, const int *ids, size_t idCount, bool replace) {
+  // Adds (or with replace, sets) the parsed elements; with hasIds, ids holds idCount ids, or one
+  // an element when idCount is SIZE_MAX.
+  bool store(const IntArr &types, bool repeat, const int *p, size_t n, bool hasIds, const int *ids, size_t idCount, bool replace) {
     std::vector<Element> parsed;
-    if (!parse(types, repeat, p, n, parsed) || withIds != (ids != nullptr)) return false;
-    if (ids && idCount != SIZE_MAX && idCount != parsed.size()) return false;
-    for (size_t i = 0; ids && i < parsed.size(); i++) parsed[i].id = ids[i];
+    if (!parse(types, repeat, p, n, parsed) || withIds != hasIds) return false;
+    if (hasIds && idCount != SIZE_MAX && idCount != parsed.size()) return false;
+    for (size_t i = 0; hasIds && i < parsed.size(); i++) parsed[i].id = ids[i];
     if (replace) elements.clear();
     elements.insert(elements.end(), parsed.begin(), parsed.end());
     return true;
@@ -207,37 +207,35 @@ struct ElementBlock : Block {
   }
 };
 
-#define ADD_ARR(single, ids, idCount) \
-  NEED(b, 0) NEED(nodes, 0) return b->store({type}, !single, nodes->data(), nodes->size(), ids, idCount, false);
-#define ADD_PTR(single, ids) \
-  NEED(b, 0) return b->store({type}, !single, &nodes, count, ids, SIZE_MAX, false);
+#define ADD_ARR(single, hasIds, ids, idCount) \
+  NEED(b, 0) NEED(nodes, 0) return b->store({type}, !single, nodes->data(), nodes->size(), hasIds, ids, idCount, false);
 
 EXPORT ElementBlock *new_ElementBlock(int blockId, unsigned withIds, unsigned byIds) { return new ElementBlock(blockId, withIds, byIds); }
 EXPORT void delete_ElementBlock(ElementBlock *b) { delete b; }
 EXPORT Block *ElementBlock_SWIGUpcast(ElementBlock *b) { return b; }
-EXPORT unsigned ElementBlock_addElement__SWIG_0(ElementBlock *b, int type, IntArr *nodes, int id) { ADD_ARR(true, &id, 1) }
-EXPORT unsigned ElementBlock_addElement__SWIG_1(ElementBlock *b, int type, IntArr *nodes) { ADD_ARR(true, nullptr, 0) }
+EXPORT unsigned ElementBlock_addElement__SWIG_0(ElementBlock *b, int type, IntArr *nodes, int id) { ADD_ARR(true, true, &id, 1) }
+EXPORT unsigned ElementBlock_addElement__SWIG_1(ElementBlock *b, int type, IntArr *nodes) { ADD_ARR(true, false, nullptr, 0) }
 EXPORT unsigned ElementBlock_addElement__SWIG_2(ElementBlock *b, int type, int &nodes, unsigned count, int id) {
-  NEED(b, 0) return b->store({type}, false, &nodes, count, &id, 1, false);
+  NEED(b, 0) return b->store({type}, false, &nodes, count, true, &id, 1, false);
 }
 EXPORT unsigned ElementBlock_addElement__SWIG_3(ElementBlock *b, int type, int &nodes, unsigned count) {
-  NEED(b, 0) return b->store({type}, false, &nodes, count, nullptr, 0, false);
+  NEED(b, 0) return b->store({type}, false, &nodes, count, false, nullptr, 0, false);
 }
 EXPORT unsigned ElementBlock_addElements__SWIG_0(ElementBlock *b, int type, IntArr *nodes, IntArr *ids) {
-  NEED(ids, 0) ADD_ARR(false, ids->data(), ids->size())
+  NEED(ids, 0) ADD_ARR(false, true, ids->data(), ids->size())
 }
-EXPORT unsigned ElementBlock_addElements__SWIG_1(ElementBlock *b, int type, IntArr *nodes) { ADD_ARR(false, nullptr, 0) }
+EXPORT unsigned ElementBlock_addElements__SWIG_1(ElementBlock *b, int type, IntArr *nodes) { ADD_ARR(false, false, nullptr, 0) }
 EXPORT unsigned ElementBlock_addElements__SWIG_2(ElementBlock *b, int type, int &nodes, unsigned count, int &ids) {
-  NEED(b, 0) return b->store({type}, true, &nodes, count, &ids, SIZE_MAX, false);
+  NEED(b, 0) return b->store({type}, true, &nodes, count, true, &ids, SIZE_MAX, false);
 }
 EXPORT unsigned ElementBlock_addElements__SWIG_3(ElementBlock *b, int type, int &nodes, unsigned count) {
-  NEED(b, 0) return b->store({type}, true, &nodes, count, nullptr, 0, false);
+  NEED(b, 0) return b->store({type}, true, &nodes, count, false, nullptr, 0, false);
 }
 EXPORT void ElementBlock_setElements__SWIG_0(ElementBlock *b, ElementTypeArr *types, IntArr *nodes, IntArr *ids) {
-  NEED(b, ) NEED(types, ) NEED(nodes, ) NEED(ids, ) b->store(*types, false, nodes->data(), nodes->size(), ids->data(), ids->size(), true);
+  NEED(b, ) NEED(types, ) NEED(nodes, ) NEED(ids, ) b->store(*types, false, nodes->data(), nodes->size(), true, ids->data(), ids->size(), true);
 }
 EXPORT void ElementBlock_setElements__SWIG_1(ElementBlock *b, ElementTypeArr *types, IntArr *nodes) {
-  NEED(b, ) NEED(types, ) NEED(nodes, ) b->store(*types, false, nodes->data(), nodes->size(), nullptr, 0, true);
+  NEED(b, ) NEED(types, ) NEED(nodes, ) b->store(*types, false, nodes->data(), nodes->size(), false, nullptr, 0, true);
 }
 
 EXPORT unsigned ElementBlock_ElementCount_get(ElementBlock *b) { NEED(b, 0) return b->elements.size(); }
