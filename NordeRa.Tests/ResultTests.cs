@@ -13,6 +13,8 @@ public class ResultTests {
     Assert.Null(b.Name);
     b.Name = new Str("Displacement");
     Assert.Equal("Displacement", b.Name.ToString());
+    b.Name.Dispose();
+    Assert.Equal("Displacement", b.Name.ToString());
     Assert.Equal(-1, b.ResultId);
     Assert.Equal(1f, b.defaultDisplacementScaleFactor());
     Assert.Equal(ResultBlock.StrainType.STRAINTYPE_NONE, b.strainType());
@@ -95,6 +97,9 @@ public class ResultTests {
   [Fact]
   public void TransformationBlockWithTwoStatesAndAMatrix() {
     TransformationResultBlock b = new TransformationResultBlock(7);
+    b.Name = new Str("Rigid");
+    b.Name.Dispose();
+    Assert.Equal("Rigid", b.Name.ToString());
     Assert.False(b.checkValidity());
     Assert.True(b.addTransformationResultValuesBlock(70, 1));
     Assert.True(b.setTransformationResultValuesBlocks(Ints(71, 72), 2));
@@ -105,6 +110,7 @@ public class ResultTests {
     Assert.True(b.checkValidity());
 
     TransformationResultValuesBlock values = new TransformationResultValuesBlock(70);
+    values.Matrix.Dispose();
     Assert.Equal(1.0, values.Matrix.rowCol(2, 2));
     Mat4d m = new Mat4d();
     m.setRowCol(0, 3, 5.0);

@@ -55,7 +55,7 @@ struct StatesBlock : Block {
   EXPORT int prefix##_stateId(StatesBlock *b, unsigned i) { NEED(b, 0) IN_RANGE(i, b->states.size(), 0) return b->states[i].id; } \
   EXPORT unsigned prefix##_checkValidity(StatesBlock *b) { NEED(b, 0) return b->checkValidity(); } \
   EXPORT void prefix##_Name_set(StatesBlock *b, Str *name) { NEED(b, ) NEED(name, ) b->name = *name; b->hasName = true; } \
-  EXPORT Str *prefix##_Name_get(StatesBlock *b) { NEED(b, nullptr) return b->hasName ? new Str(b->name) : nullptr; } \
+  EXPORT Str *prefix##_Name_get(StatesBlock *b) { NEED(b, nullptr) return b->hasName ? &b->name : nullptr; } \
   EXPORT void prefix##_ResultId_set(StatesBlock *b, int id) { NEED(b, ) b->resultId = id; } \
   EXPORT int prefix##_ResultId_get(StatesBlock *b) { NEED(b, 0) return b->resultId; }
 
@@ -192,4 +192,4 @@ EXPORT unsigned TransformationResultValuesBlock_setMapToBlockId(TransformationRe
 }
 EXPORT unsigned TransformationResultValuesBlock_checkValidity(TransformationResultValuesBlock *b) { NEED(b, 0) return b->checkValidity(); }
 EXPORT void TransformationResultValuesBlock_Matrix_set(TransformationResultValuesBlock *b, Mat4d *m) { NEED(b, ) NEED(m, ) b->matrix = *m; }
-EXPORT Mat4d *TransformationResultValuesBlock_Matrix_get(TransformationResultValuesBlock *b) { NEED(b, nullptr) return new Mat4d(b->matrix); }
+EXPORT Mat4d *TransformationResultValuesBlock_Matrix_get(TransformationResultValuesBlock *b) { NEED(b, nullptr) return &b->matrix; }

@@ -386,8 +386,8 @@ public class ResultBlock : Block {
     get {
       IntPtr cPtr = vtfxPINVOKE.ResultBlock_Name_get(swigCPtr);
       // Unlike attribute, this getter returns null when the native side gives no name object, so
-      // check before use.
-      Str ret = (cPtr == IntPtr.Zero) ? null : new Str(cPtr, true);
+      // check before use. The name stays the block's own.
+      Str ret = (cPtr == IntPtr.Zero) ? null : new Str(cPtr, false);
       if (vtfxPINVOKE.SWIGPendingException.Pending) throw vtfxPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

@@ -119,8 +119,8 @@ public class TransformationResultBlock : Block {
     } 
     get {
       IntPtr cPtr = vtfxPINVOKE.TransformationResultBlock_Name_get(swigCPtr);
-      // A zero pointer yields null. Otherwise the wrapper owns the returned string.
-      Str ret = (cPtr == IntPtr.Zero) ? null : new Str(cPtr, true);
+      // A zero pointer yields null. Otherwise the returned string stays the block's own.
+      Str ret = (cPtr == IntPtr.Zero) ? null : new Str(cPtr, false);
       if (vtfxPINVOKE.SWIGPendingException.Pending) throw vtfxPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

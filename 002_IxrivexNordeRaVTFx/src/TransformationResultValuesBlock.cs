@@ -73,8 +73,8 @@ public class TransformationResultValuesBlock : Block {
     } 
     get {
       IntPtr cPtr = vtfxPINVOKE.TransformationResultValuesBlock_Matrix_get(swigCPtr);
-      // A zero pointer yields null. Otherwise the returned Mat4d owns its native memory.
-      Mat4d ret = (cPtr == IntPtr.Zero) ? null : new Mat4d(cPtr, true);
+      // A zero pointer yields null. Otherwise the returned Mat4d stays the block's own.
+      Mat4d ret = (cPtr == IntPtr.Zero) ? null : new Mat4d(cPtr, false);
       if (vtfxPINVOKE.SWIGPendingException.Pending) throw vtfxPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
