@@ -2,7 +2,6 @@
 // This file: ResultBlock, ResultValuesBlock, TransformationResultBlock and
 // TransformationResultValuesBlock.
 #include "CeeVTFx.h"
-#include <algorithm>
 
 // What ResultBlock and TransformationResultBlock share: a name, a result id and a list of states,
 // each with a state id and a list of values block ids.
