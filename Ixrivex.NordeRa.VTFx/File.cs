@@ -120,10 +120,10 @@ public class File : RefCountedObject {
   public Database database(uint databaseIndex) {
     IntPtr cPtr = vtfxPINVOKE.File_database(swigCPtr, databaseIndex);
     if (vtfxPINVOKE.SWIGPendingException.Pending) throw vtfxPINVOKE.SWIGPendingException.Retrieve();
-    // A zero pointer yields null. Otherwise the wrapper is created as owner and addRef always
-    // runs, because weakRef is fixed at false, so the native database stays alive while the
-    // wrapper exists.
-    Database ret = (cPtr == IntPtr.Zero) ? null : new Database(cPtr, true);if (ret != null) { bool weakRef = false; if(!weakRef) {ret.addRef();} }
+    // A zero pointer yields null. Otherwise the wrapper is created as owner and adds a reference,
+    // so the native database stays alive while the wrapper exists.
+    Database ret = (cPtr == IntPtr.Zero) ? null : new Database(cPtr, true);
+    if (ret != null) ret.addRef();
     return ret;
   }
 
@@ -138,7 +138,8 @@ public class File : RefCountedObject {
     if (vtfxPINVOKE.SWIGPendingException.Pending) throw vtfxPINVOKE.SWIGPendingException.Retrieve();
     // Same rule as database(): null for a zero pointer, otherwise an owning wrapper with one added
     // reference.
-    Case ret = (cPtr == IntPtr.Zero) ? null : new Case(cPtr, true);if (ret != null) { bool weakRef = false; if(!weakRef) {ret.addRef();} }
+    Case ret = (cPtr == IntPtr.Zero) ? null : new Case(cPtr, true);
+    if (ret != null) ret.addRef();
     return ret;
   }
 
